@@ -39,7 +39,7 @@ namespace Zenritro.ZENLELIX.Mono {
                         Close();
                         return;
                     }
-                    if(test.TestTemplate.Type == TestType.LabReport) {
+                    if(test.TestTemplate.Type == TestType.School) {
                         reportTestList.Add(test);
                     }
                 }

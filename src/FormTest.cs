@@ -174,7 +174,7 @@ namespace Zenritro.ZENLELIX.Mono
                 ctrlTestIcon.Image = Resources.TestFormTest;
                 ctrlTestIcon.Visible = true;
             }
-            else if (m_test.TestTemplate.Type == TestType.Pretest || m_test.TestTemplate.Type == TestType.Posttest)
+            else if (m_test.TestTemplate.Type == TestType.SurveyBefore || m_test.TestTemplate.Type == TestType.SurveyAfter)
             {
                 ctrlTestIcon.Image = Resources.TestFormSurvey;
                 ctrlTestIcon.Visible = true;
@@ -201,15 +201,15 @@ namespace Zenritro.ZENLELIX.Mono
             // before anything is sent to the server.
             switch (m_test.TestTemplate.Type)
             {
-                case TestType.Exam:
-                case TestType.Homework:
-                case TestType.Practice:
+                case TestType.Certification:
+                case TestType.Home:
+                case TestType.School:
                     break;
                 case TestType.Test:
                     AppMessageBox.Show(this, Resources.MSG_TestTestEnded, Resources.MSG_TestTestEnded_Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
-                case TestType.Posttest:
-                case TestType.Pretest:
+                case TestType.SurveyAfter:
+                case TestType.SurveyBefore:
                     AppMessageBox.Show(this, string.Format(Resources.MSG_ThanksFor, FormTestInfo.GetTestTypeName2Case(m_test.TestTemplate.Type).ToLower()), string.Format(Resources.MSG_ThanksFor_Title, FormTestInfo.GetTestTypeName2Case(m_test.TestTemplate.Type).ToLower()), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
                 case TestType.None:

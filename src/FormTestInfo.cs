@@ -7,7 +7,6 @@ using System.Drawing;
 using Zenritro.ZENLELIX.Business;
 using Zenritro.ZENLELIX.Business.Model;
 using Zenritro.ZENLELIX.Mono.UserControls;
-using Zenritro.ZENLELIX.Business.Controls;
 using Zenritro.ZENLELIX.Business.Service;
 
 namespace Zenritro.ZENLELIX.Mono

@@ -1,0 +1,13 @@
+namespace Zenritro.ZENLELIX.Business.Model
+{
+    public enum TestType
+    {
+        None,
+        Certification,
+        School,
+        Home,
+        Test,
+        SurveyBefore,
+        SurveyAfter
+    }
+}

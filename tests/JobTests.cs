@@ -1,0 +1,156 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zenritro.ZENLELIX.Business.Model;
+using Zenritro.ZENLELIX.Mono.Properties;
+using Zenritro.ZENLELIX.Mono.UserControls;
+
+namespace Zenritro.ZENLELIX.Mono.Tests
+{
+    /// <summary>
+    /// One test for each job, through the forms as the program joins them.
+    /// </summary>
+    public class JobTests
+    {
+        [Fact]
+        public void LogIn()
+        {
+            TestData.Folder(TestData.Set("KOD1", "HESLO1"));
+            using (FormWelcome form = new FormWelcome())
+            {
+                form.Show();
+                Button ok = ((Button)form.Controls.Find("cmdOK", true)[0]);
+
+                ((TextBox)form.Controls.Find("ctrlTestKey", true)[0]).Text = "KOD1";
+                Assert.Equal("ZŠ Lipová", ((Label)form.Controls.Find("ctrlSchool", true)[0]).Text);
+                Assert.Equal("8.A", ((Label)form.Controls.Find("ctrlClass", true)[0]).Text);
+                Assert.Equal("Sada KOD1", ((Label)form.Controls.Find("ctrlName", true)[0]).Text);
+                Assert.Equal("Jan Novák", ((Label)form.Controls.Find("ctrlStudentName", true)[0]).Text);
+
+                ((CheckBox)form.Controls.Find("ctrlAgree", true)[0]).Checked = true;
+                Assert.False(ok.Enabled);
+                ((TextBox)form.Controls.Find("ctrlStudentKey", true)[0]).Text = "HESLO1";
+                Assert.True(ok.Enabled);
+                ((CheckBox)form.Controls.Find("ctrlAgree", true)[0]).Checked = false;
+                Assert.False(ok.Enabled);
+
+                ((TextBox)form.Controls.Find("ctrlTestKey", true)[0]).Text = "KOD9";
+                Assert.Equal("", ((Label)form.Controls.Find("ctrlSchool", true)[0]).Text + ((Label)form.Controls.Find("ctrlClass", true)[0]).Text + ((Label)form.Controls.Find("ctrlName", true)[0]).Text + ((Label)form.Controls.Find("ctrlStudentName", true)[0]).Text);
+            }
+        }
+
+        [Fact]
+        public void TestInfo()
+        {
+            TestSet testSet = TestData.Set("KOD1", "HESLO1",
+                TestData.Test(1, TestType.SurveyBefore, TimeSpan.Zero, null, TestData.Question(1, QuestionType.SingleSelection, "A", "?", false)),
+                TestData.Test(2, TestType.Test, TimeSpan.FromMinutes(15), null),
+                TestData.Test(3, TestType.School, TimeSpan.FromMinutes(2), null));
+            AppContext.Current.OpenTestSet(testSet);
+
+            using (FormTestInfo form = new FormTestInfo(testSet.Tests[0]))
+            {
+                form.Show();
+                Assert.Equal("Matematika", ((Label)form.Controls.Find("ctrlSubject", true)[0]).Text);
+                Assert.Equal("Test 1", ((Label)form.Controls.Find("ctrlName", true)[0]).Text);
+                Assert.Equal("1", ((Label)form.Controls.Find("ctrlQuestionCount", true)[0]).Text);
+                Assert.Equal(Resources.MSG_TestHasNoLimit, ((Label)form.Controls.Find("ctrlDuration", true)[0]).Text);
+                string note = ((Label)form.Controls.Find("ctrlNote", true)[0]).Text;
+                Assert.Contains(Resources.UI_TestSurveyBefore_4Case, note);
+                Assert.Contains(Resources.UI_TestTest_4Case, note);
+                Assert.Contains(Resources.UI_TestSchool_4Case, note);
+            }
+            using (FormTestInfo form = new FormTestInfo(testSet.Tests[1]))
+            {
+                form.Show();
+                Assert.Equal("00:15:00", ((Label)form.Controls.Find("ctrlDuration", true)[0]).Text);
+            }
+        }
+
+        [Fact]
+        public void TakeATest()
+        {
+            Test test = TestData.Test(1, TestType.Test, TimeSpan.FromMinutes(10), null,
+                TestData.Question(1, QuestionType.SingleSelection, "A", "<p>První</p>", true, false),
+                TestData.Question(2, QuestionType.SingleSelection, "A", "Druhá &amp; <b>poslední</b>", false, true),
+                TestData.Question(3, QuestionType.MultipleSelection, "A", "Třetí", true, true));
+            TestData.Set("KOD1", "HESLO1", test);
+
+            using (FormTest form = new FormTest(test))
+            {
+                form.Show();
+                ((Button)form.Controls.Find("cmdNext", true)[0]).PerformClick();
+                Assert.Equal("Druhá & poslední", ((RichTextBox)form.Controls.Find("wbQuestion_tb", true)[0]).Text);
+
+                ucAnswerList answers = (ucAnswerList)((Panel)form.Controls.Find("panelAnswers", true)[0]).Controls[0];
+                answers.Controls.OfType<RadioButton>().Last().Checked = true;
+
+                Assert.Equal("1 z 3", ((Label)form.Controls.Find("ctrlAnsweredQuestions", true)[0]).Text);
+                DataGridView list = ((DataGridView)form.Controls.Find("ctrlQuestionList", true)[0]);
+                Assert.Equal("", list.Rows[0].Cells[1].FormattedValue);
+                Assert.NotEqual("", list.Rows[1].Cells[1].FormattedValue);
+            }
+        }
+
+        [Fact]
+        public void Report()
+        {
+            Test test = TestData.Test(1, TestType.School, TimeSpan.Zero, null,
+                TestData.Question(1, QuestionType.SingleSelection, "Geometrie", "?", true, false),
+                TestData.Question(2, QuestionType.SingleSelection, "Geometrie", "?", true, false),
+                TestData.Question(3, QuestionType.MultipleSelection, "Aritmetika", "?", true, true));
+            test.TestQuestions[0].TestAnswers[0].AnsweredValue = true;
+            test.TestQuestions[1].TestAnswers[1].AnsweredValue = true;
+            test.TestQuestions[2].TestAnswers.ForEach(a => a.AnsweredValue = true);
+            TestData.Set("KOD1", "HESLO1", test);
+
+            using (FormReport form = new FormReport(test))
+            {
+                form.Show();
+                DataGridView totals = ((ScrollableControl)form.Controls.Find("ctrlBrowser", true)[0]).Controls.OfType<DataGridView>().Last();
+                Assert.Equal("2", totals.Rows[1].Cells[0].Value);
+                Assert.Equal("1", totals.Rows[1].Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void SaveAndUpload()
+        {
+            string url = TestData.FreeUrl();
+            string uploads = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            TestData.Folder(TestData.Set("KOD1", "HESLO1", TestData.Test(4, TestType.School, TimeSpan.Zero, url, TestData.Question(1, QuestionType.SingleSelection, "A", "?", true))));
+            TestSet testSet = TestSet.GetTestSetHeader2Client("KOD1");
+            testSet.Tests[0].TestQuestions[0].TestAnswers[0].AnsweredValue = true;
+            using (TestServiceStub.TestService service = new TestServiceStub.TestService(url, uploads))
+            {
+                service.Start();
+                Business.Service.ITestService client = AppContext.CreateWebServiceReference(url, url);
+                client.OpenTest("KOD1", "HESLO1", 4);
+
+                Exception exception;
+                string text = testSet.Save(out exception);
+                client.UploadTestSet("KOD1", "HESLO1", text);
+
+                Assert.Contains("<AnsweredValue>true</AnsweredValue>", text);
+                Assert.Equal(text, File.ReadAllText(Path.Combine(uploads, "KOD1.xml")));
+            }
+        }
+
+        [Fact]
+        public void ProcessGuard()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            Process.Start("cp", "/bin/sleep " + Path.Combine(folder, "calc")).WaitForExit();
+            using (EnvironmentValidator validator = new EnvironmentValidator())
+            {
+                validator.Start();
+                Process calc = Process.Start(Path.Combine(folder, "calc"), "60");
+                Assert.True(calc.WaitForExit(15000));
+            }
+        }
+    }
+}
