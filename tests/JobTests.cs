@@ -86,12 +86,18 @@ namespace Zenritro.ZENLELIX.Mono.Tests
                 Assert.Equal("Druhá & poslední", ((RichTextBox)form.Controls.Find("wbQuestion_tb", true)[0]).Text);
 
                 ucAnswerList answers = (ucAnswerList)((Panel)form.Controls.Find("panelAnswers", true)[0]).Controls[0];
-                answers.Controls.OfType<RadioButton>().Last().Checked = true;
+                RadioButton answer = answers.Controls.OfType<RadioButton>().Last();
+                answer.Checked = true;
 
                 Assert.Equal("1 z 3", ((Label)form.Controls.Find("ctrlAnsweredQuestions", true)[0]).Text);
                 DataGridView list = ((DataGridView)form.Controls.Find("ctrlQuestionList", true)[0]);
                 Assert.Equal("", list.Rows[0].Cells[1].FormattedValue);
                 Assert.NotEqual("", list.Rows[1].Cells[1].FormattedValue);
+
+                // The Right key moves on even while an answer has the focus.
+                Message right = Message.Create(answer.Handle, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+                answer.PreProcessMessage(ref right);
+                Assert.Equal("Třetí", ((RichTextBox)form.Controls.Find("wbQuestion_tb", true)[0]).Text);
             }
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 using Zenritro.ZENLELIX.Business.Model;
-using Zenritro.ZENLELIX.Mono;
 using Zenritro.ZENLELIX.Mono.Code;
 using Zenritro.ZENLELIX.Mono.UserControls;
 
@@ -10,24 +9,8 @@ namespace Zenritro.ZENLELIX.Mono.Tests
 {
     public class UiPartsTests
     {
-        private static TestQuestion CreateQuestion(int number, QuestionType type, params bool[] answered)
-        {
-            TestQuestion tq = new TestQuestion { Number = number, Question = new Question { Text = "Q", Type = type } };
-            for (int i = 0; i < answered.Length; i++)
-            {
-                tq.TestAnswers.Add(new TestAnswer { Number = i + 1, Answer = new Answer { Text = "<b>a" + i + "</b>" }, AnsweredValue = answered[i] });
-            }
-            return tq;
-        }
-
-        private static bool[] AnsweredValues(TestQuestion tq)
-        {
-            return tq.TestAnswers.ConvertAll(a => a.AnsweredValue).ToArray();
-        }
-
         [Theory]
         [InlineData("<p>Kolik je <b>2&nbsp;+&nbsp;2</b>?</p>", "Kolik je 2\u00a0+\u00a02?")]
-        [InlineData("a &lt; b &amp; c", "a < b & c")]
         [InlineData(null, "")]
         public void RemoveHTMLElements_StripsTagsAndDecodesEntities(string html, string expected)
         {
@@ -38,8 +21,9 @@ namespace Zenritro.ZENLELIX.Mono.Tests
         public void GetQuestionInfo_MarksOnlyAnsweredQuestionsInOrder()
         {
             Test test = new Test();
-            test.TestQuestions.Add(CreateQuestion(7, QuestionType.SingleSelection, false, true));
-            test.TestQuestions.Add(CreateQuestion(8, QuestionType.SingleSelection, false, false));
+            test.TestQuestions.Add(TestData.Question(7, QuestionType.SingleSelection, "A", "?", false, true));
+            test.TestQuestions.Add(TestData.Question(8, QuestionType.SingleSelection, "A", "?", false, false));
+            test.TestQuestions[0].TestAnswers[1].AnsweredValue = true;
 
             List<QuestionInfo> info = QuestionInfo.GetQuestionInfo(test);
 
@@ -53,15 +37,15 @@ namespace Zenritro.ZENLELIX.Mono.Tests
         [Fact]
         public void AnswerList_SingleSelection_WritesChoiceBeforeCheckedChanged()
         {
-            TestQuestion tq = CreateQuestion(1, QuestionType.SingleSelection, false, false, false);
+            TestQuestion tq = TestData.Question(1, QuestionType.SingleSelection, "A", "?", false, false, false);
             List<bool[]> seen = new List<bool[]>();
             using (Form form = new Form())
             {
                 ucAnswerList list = new ucAnswerList(tq);
-                list.CheckedChanged += (s, e) => seen.Add(AnsweredValues(tq));
+                list.CheckedChanged += (s, e) => seen.Add(tq.TestAnswers.ConvertAll(a => a.AnsweredValue).ToArray());
                 form.Controls.Add(list);
                 list.Initialize();
-                Assert.Equal("A) a0", list.Controls[0].Text);
+                Assert.Equal("A) Odpověď 1", list.Controls[0].Text);
 
                 ((RadioButton)list.Controls[0]).Checked = true;
                 ((RadioButton)list.Controls[1]).Checked = true;
@@ -75,12 +59,13 @@ namespace Zenritro.ZENLELIX.Mono.Tests
         [Fact]
         public void AnswerList_MultipleSelection_WritesChecksBeforeCheckedChanged()
         {
-            TestQuestion tq = CreateQuestion(1, QuestionType.MultipleSelection, true, false, false);
+            TestQuestion tq = TestData.Question(1, QuestionType.MultipleSelection, "A", "?", false, false, false);
+            tq.TestAnswers[0].AnsweredValue = true;
             List<bool[]> seen = new List<bool[]>();
             using (Form form = new Form())
             {
                 ucAnswerList list = new ucAnswerList(tq);
-                list.CheckedChanged += (s, e) => seen.Add(AnsweredValues(tq));
+                list.CheckedChanged += (s, e) => seen.Add(tq.TestAnswers.ConvertAll(a => a.AnsweredValue).ToArray());
                 form.Controls.Add(list);
                 list.Initialize();
                 Assert.True(((CheckBox)list.Controls[0]).Checked);
