@@ -15,6 +15,9 @@ namespace Zenritro.ZENLELIX.Mono {
             ctrlMessageInfo.Text = string.Empty;
         }
         void AppForm_Load(object sender, EventArgs e) {
+            // Maximized does nothing without a window manager (a kiosk X session), so the form
+            // also takes the whole screen here, as BaseForm does for the other screens.
+            Bounds = Screen.FromControl(this).Bounds;
             using(FormWelcome form = new FormWelcome()) {
                 if(form.ShowDialog() != DialogResult.OK) {
                     Close();

@@ -21,6 +21,8 @@ namespace Zenritro.ZENLELIX.Mono {
 
         private const int dgvSpace = 10;
 
+        private const int rowSpace = 6;
+
         #endregion constants
 
         #region attributes
@@ -455,6 +457,9 @@ namespace Zenritro.ZENLELIX.Mono {
             // The split container sits docked Top at a fixed height, so its height has to equal
             // both grids stacked in Panel2; otherwise content is clipped or leaves a gap.
             sc.Height = dgv3.Height + dgv.Height;
+            // The grids get their final widths only when the block is laid out in the report (and
+            // again when the scroll bar comes), so the rows are fitted to their texts once more.
+            sc.SizeChanged += (sender, e) => sc.Height = heightOfDataGridView(dgv3) + heightOfDataGridView(dgv);
         }
 
         private void putDownQuestionListTableWithoutWB() {
@@ -478,7 +483,19 @@ namespace Zenritro.ZENLELIX.Mono {
             if (dgv.Rows.Count > 0)
             {
                 foreach(DataGridViewRow row in dgv.Rows)
+                {
+                    // Mono draws a cell's text only where all its lines fit the row, and sizes no
+                    // row to a cell's own font, so a row of text gets the height of its tallest
+                    // text at its column's width.
+                    int rowHeight = 0;
+                    foreach(DataGridViewCell cell in row.Cells)
+                        if(cell.Value is string)
+                            rowHeight = Math.Max(rowHeight, rowSpace + TextRenderer.MeasureText((string)cell.Value, cell.InheritedStyle.Font, new Size(cell.OwningColumn.Width, 0),
+                                cell.InheritedStyle.WrapMode == DataGridViewTriState.True ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine).Height);
+                    if(rowHeight > 0)
+                        row.Height = Math.Max(dgv.RowTemplate.Height, rowHeight);
                     height += row.Height;
+                }
                 // Besides returning the height, this sets the grid's Height directly, so the
                 // caller's later assignment sets the same value again.
                 dgv.Height = height;

@@ -14,8 +14,18 @@ namespace Zenritro.ZENLELIX.Mono
             using (EnvironmentValidator validator = new EnvironmentValidator())
             {
                 validator.Start();
-                Application.Run(new AppForm());
+                Run();
             }
+        }
+
+        /// <summary>
+        /// Shows the main form modally: it closes itself inside its Load, which a modal form
+        /// survives, while Application.Run then reads the disposed form's handle under Mono.
+        /// </summary>
+        internal static void Run()
+        {
+            using (AppForm form = new AppForm())
+                form.ShowDialog();
         }
     }
 }

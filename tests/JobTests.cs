@@ -16,6 +16,24 @@ namespace Zenritro.ZENLELIX.Mono.Tests
     public class JobTests
     {
         [Fact]
+        public void StartAndQuit()
+        {
+            TestData.Folder();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                // Konec is pressed as soon as the login screen is open.
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (FormWelcome form in Application.OpenForms.OfType<FormWelcome>().ToList())
+                        ((Button)form.Controls.Find("cmdCancel", true)[0]).PerformClick();
+                };
+                timer.Start();
+                Program.Run();
+            }
+            Assert.Empty(Application.OpenForms.OfType<AppForm>());
+        }
+
+        [Fact]
         public void LogIn()
         {
             TestData.Folder(TestData.Set("KOD1", "HESLO1"));
@@ -111,6 +129,8 @@ namespace Zenritro.ZENLELIX.Mono.Tests
             test.TestQuestions[0].TestAnswers[0].AnsweredValue = true;
             test.TestQuestions[1].TestAnswers[1].AnsweredValue = true;
             test.TestQuestions[2].TestAnswers.ForEach(a => a.AnsweredValue = true);
+            test.TestQuestions[0].Question.Description = "Pravý úhel je čtvrtina plného úhlu.";
+            test.TestQuestions[1].Question.Text = string.Concat(Enumerable.Repeat("Které útvary mají čtyři strany a čtyři pravé úhly? ", 8));
             TestData.Set("KOD1", "HESLO1", test);
 
             using (FormReport form = new FormReport(test))
@@ -119,6 +139,10 @@ namespace Zenritro.ZENLELIX.Mono.Tests
                 DataGridView totals = ((ScrollableControl)form.Controls.Find("ctrlBrowser", true)[0]).Controls.OfType<DataGridView>().Last();
                 Assert.Equal("2", totals.Rows[1].Cells[0].Value);
                 Assert.Equal("1", totals.Rows[1].Cells[1].Value);
+
+                // Mono draws a cell's text only where all its lines fit the row.
+                foreach (DataGridViewCell cell in form.Controls.Find("dataGV", true).Cast<DataGridView>().SelectMany(grid => grid.Rows.Cast<DataGridViewRow>()).SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Where(cell => cell.HasStyle && cell.Style.Font != null))
+                    Assert.True(cell.OwningRow.Height >= TextRenderer.MeasureText((string)cell.Value, cell.Style.Font, new System.Drawing.Size(cell.Size.Width, 0), TextFormatFlags.WordBreak).Height + 4, (string)cell.Value);
             }
         }
 
