@@ -21,6 +21,7 @@ namespace Zenritro.ZENLELIX.Mono
           "iexplore" , "firefox" , "opera" , "chrome" , "calc" , "calcplus"
         };
         private Timer m_validationTimer = null;
+        private bool m_started = false;
         internal EnvironmentValidator()
         {
             m_validationTimer = new Timer();
@@ -31,7 +32,7 @@ namespace Zenritro.ZENLELIX.Mono
         private void ValidationTimerElapsed(object sender, ElapsedEventArgs e)
         {
             // Disabled during the check so a slow pass cannot overlap the next tick; the finally
-            // re-enables it, so a Stop issued mid-pass is undone.
+            // re-enables it only while started, so a Stop or Dispose issued mid-pass holds.
             m_validationTimer.Enabled = false;
             try
             {
@@ -39,7 +40,9 @@ namespace Zenritro.ZENLELIX.Mono
             }
             finally
             {
-                m_validationTimer.Enabled = true;
+                lock (m_validationTimer)
+                    if (m_started)
+                        m_validationTimer.Enabled = true;
             }
         }
         private void ValidateRunningState()
@@ -58,9 +61,12 @@ namespace Zenritro.ZENLELIX.Mono
                     processes = Process.GetProcessesByName(procName);
                     foreach (var process in processes)
                     {
-                        process.Kill();
-                        // Blocks until the process is gone, with no timeout.
-                        process.WaitForExit();
+                        using (process)
+                        {
+                            process.Kill();
+                            // Blocks until the process is gone, with no timeout.
+                            process.WaitForExit();
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -73,11 +79,19 @@ namespace Zenritro.ZENLELIX.Mono
 
         internal void Start()
         {
-            m_validationTimer.Start();
+            lock (m_validationTimer)
+            {
+                m_started = true;
+                m_validationTimer.Start();
+            }
         }
         internal void Stop()
         {
-            m_validationTimer.Stop();
+            lock (m_validationTimer)
+            {
+                m_started = false;
+                m_validationTimer.Stop();
+            }
         }
 
         public void Dispose()

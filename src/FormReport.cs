@@ -75,10 +75,9 @@ namespace Zenritro.ZENLELIX.Mono {
             }
             else {
                 ctrlRemaingTimeLabel.Visible = ctrlRemainingTime.Visible = true;
-                // Only minutes and seconds are shown, so a wait of an hour or more drops the hours
-                // part.
+                // All whole minutes and the seconds are shown, so a wait of 1 h 15 min reads 75:00.
                 ctrlRemainingTime.Text = string.Format("{0:00}:{1:00}",
-                                                       remainingDuration.Minutes, remainingDuration.Seconds);
+                                                       (int)remainingDuration.TotalMinutes, remainingDuration.Seconds);
             }
         }
 
@@ -543,9 +542,10 @@ namespace Zenritro.ZENLELIX.Mono {
         }
         private string getCountsforCategory(string category)
         {
-            // Category names are compared by exact, case-sensitive string equality.
-            int countall = m_test.TestQuestions.FindAll(tq => tq.Question.Category.Name.Equals(category)).Count;
-            int countcorrect = m_test.TestQuestions.FindAll(tq => tq.Question.Category.Name.Equals(category) && tq.IsCorrect).Count;
+            // Category names are compared by exact, case-sensitive string equality; a question
+            // without a category matches none.
+            int countall = m_test.TestQuestions.FindAll(tq => string.Equals(tq.Question.Category?.Name, category)).Count;
+            int countcorrect = m_test.TestQuestions.FindAll(tq => string.Equals(tq.Question.Category?.Name, category) && tq.IsCorrect).Count;
             // Shown as "correct / wrong", e.g. 7 correct out of 10 gives "7 / 3", not correct over
             // total.
             return countcorrect + " / " + (countall-countcorrect);
@@ -588,10 +588,9 @@ namespace Zenritro.ZENLELIX.Mono {
             // single column.
             int width1 = questionCount > numColumnQuestions ? numColumnQuestions : questionCount;
             // Number of columns in the question-number grid, filled column by column with up to 13
-            // rows each. With 30 questions: 30 / 13 + 1 = 3 columns of 13 rows, and cells 30 to 38
-            // are blank. With exactly 26 questions this still gives 3 columns, the last one all
-            // blank.
-            int width2 = questionCount / numColumnQuestions + 1;
+            // rows each. With 30 questions: 3 columns of 13 rows, and cells 30 to 38 are blank.
+            // With exactly 26 questions: 2 full columns.
+            int width2 = (questionCount + numColumnQuestions - 1) / numColumnQuestions;
             for (int i = 0; i < width1; i++)
             {
                 sb.Append("<tr>\n");
@@ -649,15 +648,16 @@ namespace Zenritro.ZENLELIX.Mono {
                 string imagePath = Path.GetTempFileName();
                 ImgList.Add(imagePath);
                 testQuestion.Question.Image.Save(imagePath, System.Drawing.Imaging.ImageFormat.Png);
-                // The question text goes into the alt attribute as it is, with no escaping.
-                sb.AppendFormat("<tr>\n<td class=\"boxedTable\" style=\"text-align:center;\">\n{0}</td>\n</tr>\n", "<img src=\"" + imagePath + "\" alt=\"" + testQuestion.Question.Text + "\" />");
+                // The question text goes into the alt attribute HTML-encoded, so its quotes and
+                // markup cannot end the attribute.
+                sb.AppendFormat("<tr>\n<td class=\"boxedTable\" style=\"text-align:center;\">\n{0}</td>\n</tr>\n", "<img src=\"" + imagePath + "\" alt=\"" + System.Net.WebUtility.HtmlEncode(testQuestion.Question.Text) + "\" />");
             }
             // answers
             sb.Append("</table>");
             sb.Append("<table style=\"width: 100%;\">\n");
             // Template for one answer row: a narrow spacer, the answer letter coloured by the
             // candidate's choice, and the answer text coloured green when it is a right answer.
-            string answ = "<tr>\n<td style=\"width:2%;background-color:ButtonFace;\"></td>\n<td style=\"width:10%;text-align:center;background-color:{0};\" class=\"boxedtable\">{1}</td>\n<td style=\"background-color:{2};\" class=\"boxedtable\">{3}</td>\n<tr>\n";
+            string answ = "<tr>\n<td style=\"width:2%;background-color:ButtonFace;\"></td>\n<td style=\"width:10%;text-align:center;background-color:{0};\" class=\"boxedtable\">{1}</td>\n<td style=\"background-color:{2};\" class=\"boxedtable\">{3}</td>\n</tr>\n";
             foreach (TestAnswer testAnswer in testQuestion.TestAnswers)
             {
                 bool correctValue = Convert.ToBoolean(testAnswer.Answer.CorrectValue);

@@ -110,9 +110,10 @@ namespace Zenritro.ZENLELIX.Mono
 
             if (m_isEnding)
             {
-                // Seconds are shown one higher than the truncated value. For example, 2 min 4.3 s
-                // left gives Minutes 2 and Seconds 4, and the label reads 02:05.
-                ctrlTimeRemaining.Text = string.Format("{0:00}:{1:00}", timeToEnd.Minutes, timeToEnd.Seconds + 1);
+                // Shown one second higher than the truncated value. For example, 2 min 4.3 s
+                // left reads 02:05, and 2 min 59.3 s reads 03:00.
+                TimeSpan shown = timeToEnd.Add(TimeSpan.FromSeconds(1));
+                ctrlTimeRemaining.Text = string.Format("{0:00}:{1:00}", shown.Minutes, shown.Seconds);
             }
         }
         #endregion
@@ -193,9 +194,12 @@ namespace Zenritro.ZENLELIX.Mono
             UpdateCurrentQuestion();
 
             // If the student declines, nothing is sent and the form stays open on the same
-            // question.
+            // question, whose stopwatch, stopped by UpdateCurrentQuestion, runs again.
             if (!ConfirmClosing())
+            {
+                m_questionStopWatch.Start();
                 return;
+            }
 
             // Only Test, Pretest and Posttest show a closing message. An unexpected type throws
             // before anything is sent to the server.
@@ -511,8 +515,10 @@ namespace Zenritro.ZENLELIX.Mono
 
             ucAnswerList ucAnswers = null;
 
-            // The old answer control is removed before the new one is added. UpdateAnswers depends
-            // on the answer list being Controls[0].
+            // The old answer control is disposed and removed before the new one is added.
+            // UpdateAnswers depends on the answer list being Controls[0].
+            for (int i = panelAnswers.Controls.Count - 1; i >= 0; i--)
+                panelAnswers.Controls[i].Dispose();
             panelAnswers.Controls.Clear();
             switch (tq.Question.Type)
             {
@@ -755,9 +761,9 @@ namespace Zenritro.ZENLELIX.Mono
 
         private void InitializeComponent()
         {
-            this.superToolTip1 = new System.Windows.Forms.ToolTip();
-            this.superToolTip2 = new System.Windows.Forms.ToolTip();
             this.components = new System.ComponentModel.Container();
+            this.superToolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.superToolTip2 = new System.Windows.Forms.ToolTip(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.panelAnswers = new System.Windows.Forms.Panel();
             this.panelQuestionNo = new System.Windows.Forms.Panel();

@@ -242,11 +242,12 @@ namespace Zenritro.ZENLELIX.Mono
             using (new WaitCursor(this, cmdOK))
             {
                 // Pokus se spustit test 
-                StartTest();
+                // When it fails the error box has been shown and the form stays open, so the
+                // start can be tried again.
+                if (!StartTest())
+                    return;
             }
 
-            // The form closes with OK even when StartTest returned false. The error box has
-            // already been shown by then, and the caller gets OK either way.
             DialogResult = DialogResult.OK;
             CloseForm();
         }

@@ -121,9 +121,11 @@ namespace Zenritro.ZENLELIX.Mono
                 } else {
                     if (result==DialogResult.Yes) {
                         // The wait cursor and the disabled buttons last only for the service
-                        // calls. Disposing them restores both before the form closes.
+                        // calls. Disposing them restores both before the form closes, or before
+                        // it stays open after a failed open, for the pupil to try again.
                         using (WaitCursor cursor = new WaitCursor(this, cmdOK, cmdCancel))
-                            OpenTestSet(testSet);
+                            if (!OpenTestSet(testSet))
+                                return;
                         this.DialogResult = DialogResult.OK;
                         CloseForm();
                     }
@@ -194,10 +196,11 @@ namespace Zenritro.ZENLELIX.Mono
 
         private void InitializeComponent()
         {
-            this.superToolTip1 = new System.Windows.Forms.ToolTip();
-            this.superToolTip2 = new System.Windows.Forms.ToolTip();
-            this.superToolTip3 = new System.Windows.Forms.ToolTip();
-            this.superToolTip4 = new System.Windows.Forms.ToolTip();
+            this.components = new System.ComponentModel.Container();
+            this.superToolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.superToolTip2 = new System.Windows.Forms.ToolTip(this.components);
+            this.superToolTip3 = new System.Windows.Forms.ToolTip(this.components);
+            this.superToolTip4 = new System.Windows.Forms.ToolTip(this.components);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormWelcome));
             this.ctrlClass = new System.Windows.Forms.Label();
             this.ctrlAgree = new System.Windows.Forms.CheckBox();

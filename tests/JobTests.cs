@@ -36,7 +36,7 @@ namespace Zenritro.ZENLELIX.Mono.Tests
         [Fact]
         public void LogIn()
         {
-            TestData.Folder(TestData.Set("KOD1", "HESLO1"));
+            TestData.Folder(TestData.Set("KOD1", "HESLO1", TestData.Test(1, TestType.Test, TimeSpan.Zero, TestData.FreeUrl())));
             using (FormWelcome form = new FormWelcome())
             {
                 form.Show();
@@ -52,6 +52,12 @@ namespace Zenritro.ZENLELIX.Mono.Tests
                 Assert.False(ok.Enabled);
                 ((TextBox)form.Controls.Find("ctrlStudentKey", true)[0]).Text = "HESLO1";
                 Assert.True(ok.Enabled);
+
+                // The service can't be reached, so the test can't be opened: the form stays open.
+                TestData.Answer(DialogResult.Yes, ok.PerformClick);
+                Assert.True(form.Visible);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
                 ((CheckBox)form.Controls.Find("ctrlAgree", true)[0]).Checked = false;
                 Assert.False(ok.Enabled);
 
@@ -85,6 +91,11 @@ namespace Zenritro.ZENLELIX.Mono.Tests
             {
                 form.Show();
                 Assert.Equal("00:15:00", ((Label)form.Controls.Find("ctrlDuration", true)[0]).Text);
+
+                // The test has no service, so it can't be started: the form stays open.
+                TestData.Answer(DialogResult.Yes, ((Button)form.Controls.Find("cmdOK", true)[0]).PerformClick);
+                Assert.True(form.Visible);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }
         }
 
@@ -116,6 +127,13 @@ namespace Zenritro.ZENLELIX.Mono.Tests
                 Message right = Message.Create(answer.Handle, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
                 answer.PreProcessMessage(ref right);
                 Assert.Equal("Třetí", ((RichTextBox)form.Controls.Find("wbQuestion_tb", true)[0]).Text);
+
+                // Declining to finish goes on timing the question.
+                TestData.Answer(DialogResult.No, ((Button)form.Controls.Find("cmdOK", true)[0]).PerformClick);
+                TimeSpan spent = test.TestQuestions[2].Spent;
+                System.Threading.Thread.Sleep(300);
+                ((Button)form.Controls.Find("cmdPrevious", true)[0]).PerformClick();
+                Assert.True(test.TestQuestions[2].Spent - spent >= TimeSpan.FromMilliseconds(300));
             }
         }
 
@@ -130,6 +148,7 @@ namespace Zenritro.ZENLELIX.Mono.Tests
             test.TestQuestions[1].TestAnswers[1].AnsweredValue = true;
             test.TestQuestions[2].TestAnswers.ForEach(a => a.AnsweredValue = true);
             test.TestQuestions[0].Question.Description = "Pravý úhel je čtvrtina plného úhlu.";
+            test.TestQuestions[1].Question.Category = null;
             test.TestQuestions[1].Question.Text = string.Concat(Enumerable.Repeat("Které útvary mají čtyři strany a čtyři pravé úhly? ", 8));
             TestData.Set("KOD1", "HESLO1", test);
 
@@ -139,6 +158,8 @@ namespace Zenritro.ZENLELIX.Mono.Tests
                 DataGridView totals = ((ScrollableControl)form.Controls.Find("ctrlBrowser", true)[0]).Controls.OfType<DataGridView>().Last();
                 Assert.Equal("2", totals.Rows[1].Cells[0].Value);
                 Assert.Equal("1", totals.Rows[1].Cells[1].Value);
+                DataGridView categories = ((ScrollableControl)form.Controls.Find("ctrlBrowser", true)[0]).Controls.OfType<DataGridView>().First();
+                Assert.Equal(new object[] { "Geometrie", "Aritmetika", "1 / 0", "1 / 0" }, categories.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Select(cell => cell.Value));
 
                 // Mono draws a cell's text only where all its lines fit the row.
                 foreach (DataGridViewCell cell in form.Controls.Find("dataGV", true).Cast<DataGridView>().SelectMany(grid => grid.Rows.Cast<DataGridViewRow>()).SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Where(cell => cell.HasStyle && cell.Style.Font != null))

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using Zenritro.ZENLELIX.Business.Model;
 
@@ -51,6 +53,23 @@ namespace Zenritro.ZENLELIX.Mono.Tests
                     new XmlSerializer(typeof(TestSet)).Serialize(stream, testSet);
             TestSet.Folder = folder;
             return folder;
+        }
+
+        /// <summary>
+        /// Runs the action, giving every message box that it opens the answer.
+        /// </summary>
+        public static void Answer(DialogResult answer, Action action)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                        box.DialogResult = answer;
+                };
+                timer.Start();
+                action();
+            }
         }
 
         /// <summary>
