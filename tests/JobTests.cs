@@ -19,17 +19,8 @@ namespace Zenritro.ZENLELIX.Mono.Tests
         public void StartAndQuit()
         {
             TestData.Folder();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                // Konec is pressed as soon as the login screen is open.
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (FormWelcome form in Application.OpenForms.OfType<FormWelcome>().ToList())
-                        ((Button)form.Controls.Find("cmdCancel", true)[0]).PerformClick();
-                };
-                timer.Start();
-                Program.Run();
-            }
+            // Konec is pressed as soon as the login screen is open.
+            TestData.Meanwhile(form => { if (form is FormWelcome) ((Button)form.Controls.Find("cmdCancel", true)[0]).PerformClick(); }, Program.Run);
             Assert.Empty(Application.OpenForms.OfType<AppForm>());
         }
 

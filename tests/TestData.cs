@@ -56,20 +56,29 @@ namespace Zenritro.ZENLELIX.Mono.Tests
         }
 
         /// <summary>
-        /// Runs the action, giving every message box that it opens the answer.
+        /// Runs the action, handing each open form to the step every 100 ms meanwhile, so modal
+        /// forms that the action opens can be answered.
         /// </summary>
-        public static void Answer(DialogResult answer, Action action)
+        public static void Meanwhile(Action<Form> step, Action action)
         {
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
-                        box.DialogResult = answer;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        step(form);
                 };
                 timer.Start();
                 action();
             }
+        }
+
+        /// <summary>
+        /// Runs the action, giving every message box that it opens the answer.
+        /// </summary>
+        public static void Answer(DialogResult answer, Action action)
+        {
+            Meanwhile(form => { if (form.GetType().Name == "MessageBoxForm") form.DialogResult = answer; }, action);
         }
 
         /// <summary>
