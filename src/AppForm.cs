@@ -63,7 +63,7 @@ namespace Zenritro.ZENLELIX.Mono {
             // with an empty result skips the upload and warns instead.
             if(exception != null) {
                 if(string.IsNullOrEmpty(testString)) {
-                    AppMessageBox.Show(this, string.Format(Resources.MSG_CommunicationError_Save, Environment.NewLine), Resources.MSG_CommunicatinErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    AppMessageBox.Show(this, string.Format(Resources.MSG_CommunicationError_Save, Environment.NewLine), Resources.MSG_CommunicationErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else {
                     UploadTestSet(testSet, testString);
@@ -88,7 +88,7 @@ namespace Zenritro.ZENLELIX.Mono {
                 // A failed upload is logged and shown as a warning, not rethrown, so the form
                 // still closes normally.
                 LogManager.Error("Zenritro.ZENLELIX.Mono.UploadTestSet", exception);
-                AppMessageBox.Show(this, string.Format(Resources.MSG_CommunicationError_Send, Environment.NewLine), Resources.MSG_CommunicatinErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                AppMessageBox.Show(this, string.Format(Resources.MSG_CommunicationError_Send, Environment.NewLine), Resources.MSG_CommunicationErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             finally {
                 SetMessageInfo(string.Empty);

@@ -19,7 +19,7 @@ namespace Zenritro.ZENLELIX.Mono {
             this.ctrlBrowser = new System.Windows.Forms.ScrollableControl();
             this.ctrlPanelWait = new System.Windows.Forms.Panel();
             this.ctrlRemainingTime = new System.Windows.Forms.Label();
-            this.ctrlRemaingTimeLabel = new System.Windows.Forms.Label();
+            this.ctrlRemainingTimeLabel = new System.Windows.Forms.Label();
             this.labelControl1 = new System.Windows.Forms.Label();
             this.panelControl1 = new System.Windows.Forms.Panel();
             this.ucTitleGradient1 = new Zenritro.ZENLELIX.Mono.UserControls.ucTitleGradient();
@@ -72,7 +72,7 @@ namespace Zenritro.ZENLELIX.Mono {
             // ctrlPanelWait
             // 
             this.ctrlPanelWait.Controls.Add(this.ctrlRemainingTime);
-            this.ctrlPanelWait.Controls.Add(this.ctrlRemaingTimeLabel);
+            this.ctrlPanelWait.Controls.Add(this.ctrlRemainingTimeLabel);
             this.ctrlPanelWait.Controls.Add(this.labelControl1);
             this.ctrlPanelWait.Dock = System.Windows.Forms.DockStyle.Top;
             this.ctrlPanelWait.Location = new System.Drawing.Point(0, 199);
@@ -92,16 +92,16 @@ namespace Zenritro.ZENLELIX.Mono {
             this.ctrlRemainingTime.Visible = false;
             this.ctrlRemainingTime.AutoSize = true;
             // 
-            // ctrlRemaingTimeLabel
+            // ctrlRemainingTimeLabel
             // 
-            this.ctrlRemaingTimeLabel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.ctrlRemaingTimeLabel.Location = new System.Drawing.Point(34, 65);
-            this.ctrlRemaingTimeLabel.Name = "ctrlRemaingTimeLabel";
-            this.ctrlRemaingTimeLabel.Size = new System.Drawing.Size(251, 19);
-            this.ctrlRemaingTimeLabel.TabIndex = 0;
-            this.ctrlRemaingTimeLabel.Text = "Čas, který zbývá do ukončení testu:";
-            this.ctrlRemaingTimeLabel.Visible = false;
-            this.ctrlRemaingTimeLabel.AutoSize = true;
+            this.ctrlRemainingTimeLabel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.ctrlRemainingTimeLabel.Location = new System.Drawing.Point(34, 65);
+            this.ctrlRemainingTimeLabel.Name = "ctrlRemainingTimeLabel";
+            this.ctrlRemainingTimeLabel.Size = new System.Drawing.Size(251, 19);
+            this.ctrlRemainingTimeLabel.TabIndex = 0;
+            this.ctrlRemainingTimeLabel.Text = "Čas, který zbývá do ukončení testu:";
+            this.ctrlRemainingTimeLabel.Visible = false;
+            this.ctrlRemainingTimeLabel.AutoSize = true;
             // 
             // labelControl1
             // 
@@ -169,7 +169,7 @@ namespace Zenritro.ZENLELIX.Mono {
         private System.Windows.Forms.Panel ctrlPanelWait;
         private System.Windows.Forms.Label labelControl1;
         private System.Windows.Forms.Label ctrlRemainingTime;
-        private System.Windows.Forms.Label ctrlRemaingTimeLabel;
+        private System.Windows.Forms.Label ctrlRemainingTimeLabel;
         private System.Windows.Forms.Timer timer1a;
     }
 }

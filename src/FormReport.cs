@@ -74,7 +74,7 @@ namespace Zenritro.ZENLELIX.Mono {
                 DisplayReport();
             }
             else {
-                ctrlRemaingTimeLabel.Visible = ctrlRemainingTime.Visible = true;
+                ctrlRemainingTimeLabel.Visible = ctrlRemainingTime.Visible = true;
                 // All whole minutes and the seconds are shown, so a wait of 1 h 15 min reads 75:00.
                 ctrlRemainingTime.Text = string.Format("{0:00}:{1:00}",
                                                        (int)remainingDuration.TotalMinutes, remainingDuration.Seconds);
@@ -262,7 +262,7 @@ namespace Zenritro.ZENLELIX.Mono {
             return dgv;
         }
 
-        private SplitContainer createSplitContainter(int splitterDistance) {
+        private SplitContainer createSplitContainer(int splitterDistance) {
 
             SplitContainer sc = new SplitContainer();
 
@@ -325,24 +325,24 @@ namespace Zenritro.ZENLELIX.Mono {
         }
 
         private void putDownCategoriesWithoutWB() {
-            IList<string> categorieNames = getCategories();
+            IList<string> categoryNames = getCategories();
             // A category table is drawn only when questions come from at least two distinct
             // categories; with one or none nothing is added.
-            if(categorieNames.Count > 1) {
+            if(categoryNames.Count > 1) {
 
-                DataGridView dgv = createDataGridView3(categorieNames.Count);
+                DataGridView dgv = createDataGridView3(categoryNames.Count);
                 int idx = dgv.Rows.Add();
-                for (int i = 0; i < categorieNames.Count; i++)
+                for (int i = 0; i < categoryNames.Count; i++)
                 {
-                    string cat = categorieNames[i];
+                    string cat = categoryNames[i];
                     dgv.Rows[idx].Cells[i].Value = cat;
                     dgv.Rows[idx].Cells[i].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
                     dgv.Rows[idx].Cells[i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 }
                 idx = dgv.Rows.Add();
-                for (int i = 0; i < categorieNames.Count; i++)
+                for (int i = 0; i < categoryNames.Count; i++)
                 {
-                    string cat = categorieNames[i];
+                    string cat = categoryNames[i];
                     dgv.Rows[idx].Cells[i].Value = getCountsforCategory(cat);
                     dgv.Rows[idx].Cells[i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 }
@@ -374,7 +374,7 @@ namespace Zenritro.ZENLELIX.Mono {
 
         private void putDownQuestionDetailWithoutWB(TestQuestion testQuestion) {
             // splitContainer1
-            SplitContainer sc = createSplitContainter(200);
+            SplitContainer sc = createSplitContainer(200);
             ctrlBrowser.Controls.Add(sc);
             DataGridView dgv = createDataGridView2();
             int idx = dgv.Rows.Add();
@@ -517,23 +517,23 @@ namespace Zenritro.ZENLELIX.Mono {
         }
         private string putDownCategories(string outputString, string paramName)
         {
-            IList<string> categorieNames = getCategories();
+            IList<string> categoryNames = getCategories();
             StringBuilder sb=new StringBuilder();
             // With fewer than two categories the placeholder is still replaced, with an empty
             // string, so the token never shows in the output.
-            if (categorieNames.Count > 1)
+            if (categoryNames.Count > 1)
             {
                 sb.Append("<table style=\"width:100%\">\n<tr>\n");
-                foreach (string cat in categorieNames)
+                foreach (string cat in categoryNames)
                 {
                     // Integer percent per category column; with 3 categories each gets 33%, so the
                     // widths can sum to a little under 100%.
-                    sb.AppendFormat("<th class=\"boxedTable\" style=\"width:{0}%;\">{1}</th>\n", 100 / categorieNames.Count, cat);
+                    sb.AppendFormat("<th class=\"boxedTable\" style=\"width:{0}%;\">{1}</th>\n", 100 / categoryNames.Count, cat);
                 }
                 sb.Append("</tr>\n<tr>\n");
-                foreach (string cat in categorieNames)
+                foreach (string cat in categoryNames)
                 {
-                    sb.AppendFormat("<td class=\"boxedTable\" style=\"width:{0}%;text-align:center;\">{1}</td>\n", 100 / categorieNames.Count, getCountsforCategory(cat));
+                    sb.AppendFormat("<td class=\"boxedTable\" style=\"width:{0}%;text-align:center;\">{1}</td>\n", 100 / categoryNames.Count, getCountsforCategory(cat));
                 }
                 sb.Append("</tr>\n</table>\n");
             }

@@ -253,7 +253,7 @@ namespace Zenritro.ZENLELIX.Mono
             catch (Exception ex)
             {
                 LogManager.Error("Zenritro.ZENLELIX.Mono.UserControls.FormTest.EndTest", ex);
-                AppMessageBox.Show(string.Format(Resources.MSG_CommunicationError_End, Environment.NewLine, FormTestInfo.GetShortTestTypeName2Case(m_test.TestTemplate.Type)), Resources.MSG_CommunicatinErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                AppMessageBox.Show(string.Format(Resources.MSG_CommunicationError_End, Environment.NewLine, FormTestInfo.GetShortTestTypeName2Case(m_test.TestTemplate.Type)), Resources.MSG_CommunicationErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
         }
@@ -560,7 +560,7 @@ namespace Zenritro.ZENLELIX.Mono
             BindQuestionsToGrid();
         }
 
-        private bool IsAswerChecked(Control ctrl)
+        private bool IsAnswerChecked(Control ctrl)
         {
             Debug.Assert(ctrl != null);
 

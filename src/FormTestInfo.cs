@@ -277,7 +277,7 @@ namespace Zenritro.ZENLELIX.Mono
             {
                 LogManager.Error("Zenritro.ZENLELIX.Mono.UserControls.FormTestInfo.StartTest", e);
                 // Uses the short name so the message only tells test apart from survey.
-                AppMessageBox.Show(string.Format(Resources.MSG_CommunicationError_Start, Environment.NewLine, GetShortTestTypeName2Case(m_test.TestTemplate.Type)), Resources.MSG_CommunicatinErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                AppMessageBox.Show(string.Format(Resources.MSG_CommunicationError_Start, Environment.NewLine, GetShortTestTypeName2Case(m_test.TestTemplate.Type)), Resources.MSG_CommunicationErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
         }

@@ -147,7 +147,7 @@ namespace Zenritro.ZENLELIX.Mono
                     service.OpenTest(AppContext.Current.CurrentTestSet.TestKey, AppContext.Current.CurrentTestSet.StudentKey, test.Id);
                 } catch (Exception e) {
                     LogManager.Error("Zenritro.ZENLELIX.Mono.UserControls.FormWelcome.OpenTestSet", e);
-                    AppMessageBox.Show(String.Format(Zenritro.ZENLELIX.Mono.Properties.Resources.MSG_CommunicationError_Open,Environment.NewLine), Zenritro.ZENLELIX.Mono.Properties.Resources.MSG_CommunicatinErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    AppMessageBox.Show(String.Format(Zenritro.ZENLELIX.Mono.Properties.Resources.MSG_CommunicationError_Open,Environment.NewLine), Zenritro.ZENLELIX.Mono.Properties.Resources.MSG_CommunicationErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }

@@ -92,9 +92,9 @@ namespace Zenritro.ZENLELIX.Mono.Properties {
                 return ResourceManager.GetString("MSG_BatchImportError", resourceCulture);
             }
         }
-        internal static string MSG_CommunicatinErrorTitle {
+        internal static string MSG_CommunicationErrorTitle {
             get {
-                return ResourceManager.GetString("MSG_CommunicatinErrorTitle", resourceCulture);
+                return ResourceManager.GetString("MSG_CommunicationErrorTitle", resourceCulture);
             }
         }
 
