@@ -13,7 +13,7 @@ namespace Zenritro.ZENLELIX.Mono {
 
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            this.timer1a = new System.Windows.Forms.Timer(this.components);
+            this.waitTimer = new System.Windows.Forms.Timer(this.components);
             this.cmdOK = new System.Windows.Forms.Button();
             this.panelControl2 = new System.Windows.Forms.Panel();
             this.ctrlBrowser = new System.Windows.Forms.ScrollableControl();
@@ -28,10 +28,10 @@ namespace Zenritro.ZENLELIX.Mono {
             this.panelControl1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // timer1a
+            // waitTimer
             // 
-            this.timer1a.Interval = 1000;
-            this.timer1a.Tick += new System.EventHandler(this.timer1a_Tick);
+            this.waitTimer.Interval = 1000;
+            this.waitTimer.Tick += new System.EventHandler(this.waitTimer_Tick);
             // 
             // cmdOK
             // 
@@ -170,6 +170,6 @@ namespace Zenritro.ZENLELIX.Mono {
         private System.Windows.Forms.Label labelControl1;
         private System.Windows.Forms.Label ctrlRemainingTime;
         private System.Windows.Forms.Label ctrlRemainingTimeLabel;
-        private System.Windows.Forms.Timer timer1a;
+        private System.Windows.Forms.Timer waitTimer;
     }
 }

@@ -36,7 +36,7 @@ namespace Zenritro.ZENLELIX.Mono {
         private readonly Color correctColorColor = Color.FromArgb(40, 127, 40);
         private readonly Color incorrectColorColor = Color.FromArgb(196, 40, 40);
 
-        private List<ListView> listlist = new List<ListView>();
+        private List<ListView> listViews = new List<ListView>();
         #endregion attributes
 
         #region constructors
@@ -61,12 +61,12 @@ namespace Zenritro.ZENLELIX.Mono {
             }
             else {
                 ctrlPanelWait.Visible = true;
-                timer1a.Enabled = true;
+                waitTimer.Enabled = true;
             }
         }
 
 
-        private void timer1a_Tick(object sender, EventArgs e) {
+        private void waitTimer_Tick(object sender, EventArgs e) {
             // Time left is computed from the test's own stopwatch on each tick, not by counting
             // ticks, so a late tick does not shift the countdown.
             TimeSpan remainingDuration = m_test.Duration - m_test.Elapsed.Elapsed;
@@ -89,7 +89,7 @@ namespace Zenritro.ZENLELIX.Mono {
             // The test stopwatch is stopped and the timer turned off first, so no later tick calls
             // DisplayReport again and builds the controls twice.
             m_test.Elapsed.Stop();
-            timer1a.Enabled = false;
+            waitTimer.Enabled = false;
             ctrlPanelWait.Visible = false;
             ctrlBrowser.Visible = true;
             cmdOK.Visible = cmdOK.Enabled = true;
@@ -112,25 +112,25 @@ namespace Zenritro.ZENLELIX.Mono {
            
             // The totals grid is added last of all so it appears at the very top; the two equal
             // weights of 50 give the correct and wrong columns the same width.
-            DataGridView dgv3 = createDataGridView(50, 50);
-            ctrlBrowser.Controls.Add(dgv3);
-            int idx3 = dgv3.Rows.Add();
-            dgv3.Rows[idx3].Cells[0].Value = "Počet správně zodpovězených otázek";
-            dgv3.Rows[idx3].Cells[0].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-            dgv3.Rows[idx3].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dgv3.Rows[idx3].Cells[1].Value = "Počet nesprávně zodpovězených otázek";
-            dgv3.Rows[idx3].Cells[1].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-            dgv3.Rows[idx3].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            idx3 = dgv3.Rows.Add();
-            dgv3.Rows[idx3].Cells[0].Value = correctAnswerCount.ToString();
-            dgv3.Rows[idx3].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dgv3.Rows[idx3].Cells[1].Value = incorrectAnswerCount.ToString();
-            dgv3.Rows[idx3].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dgv3.Height = heightOfDataGridView(dgv3);
+            DataGridView totalsGrid = createDataGridView(50, 50);
+            ctrlBrowser.Controls.Add(totalsGrid);
+            int idx = totalsGrid.Rows.Add();
+            totalsGrid.Rows[idx].Cells[0].Value = "Počet správně zodpovězených otázek";
+            totalsGrid.Rows[idx].Cells[0].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            totalsGrid.Rows[idx].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            totalsGrid.Rows[idx].Cells[1].Value = "Počet nesprávně zodpovězených otázek";
+            totalsGrid.Rows[idx].Cells[1].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            totalsGrid.Rows[idx].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            idx = totalsGrid.Rows.Add();
+            totalsGrid.Rows[idx].Cells[0].Value = correctAnswerCount.ToString();
+            totalsGrid.Rows[idx].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            totalsGrid.Rows[idx].Cells[1].Value = incorrectAnswerCount.ToString();
+            totalsGrid.Rows[idx].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            totalsGrid.Height = heightOfDataGridView(totalsGrid);
 
             // List views are docked Fill again after all the content is in place so they fit their
             // final panel size; the same is done on every resize of the scroll area.
-            foreach (ListView lv in listlist)
+            foreach (ListView lv in listViews)
             {
                 lv.Dock = DockStyle.Fill;
                 lv.Update();
@@ -185,7 +185,7 @@ namespace Zenritro.ZENLELIX.Mono {
             return dgv;
         }
 
-        private DataGridView createDataGridView2() {
+        private DataGridView createTextGridView() {
 
             DataGridView dgv = new DataGridView();
             DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
@@ -221,7 +221,7 @@ namespace Zenritro.ZENLELIX.Mono {
             return dgv;
         }
 
-        private DataGridView createDataGridView3(int columnCount) {
+        private DataGridView createCategoryGridView(int columnCount) {
             DataGridView dgv = new DataGridView();
 
             dgv.AllowUserToAddRows = false;
@@ -308,7 +308,7 @@ namespace Zenritro.ZENLELIX.Mono {
             lv.BackColor = this.BackColor;
             lv.BorderStyle = BorderStyle.None;
 
-            listlist.Add(lv);
+            listViews.Add(lv);
 
             return lv;
         }
@@ -330,7 +330,7 @@ namespace Zenritro.ZENLELIX.Mono {
             // categories; with one or none nothing is added.
             if(categoryNames.Count > 1) {
 
-                DataGridView dgv = createDataGridView3(categoryNames.Count);
+                DataGridView dgv = createCategoryGridView(categoryNames.Count);
                 int idx = dgv.Rows.Add();
                 for (int i = 0; i < categoryNames.Count; i++)
                 {
@@ -376,7 +376,7 @@ namespace Zenritro.ZENLELIX.Mono {
             // splitContainer1
             SplitContainer sc = createSplitContainer(200);
             ctrlBrowser.Controls.Add(sc);
-            DataGridView dgv = createDataGridView2();
+            DataGridView dgv = createTextGridView();
             int idx = dgv.Rows.Add();
             dgv.Rows[idx].Cells[0].Value = "Detail otázky";
             dgv.Rows[idx].Cells[0].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
@@ -384,16 +384,16 @@ namespace Zenritro.ZENLELIX.Mono {
             dgv.Rows[idx].Cells[0].Value = "Otázka č." + testQuestion.Number;
             dgv.Rows[idx].Cells[0].Style.Font = new System.Drawing.Font("Tahoma", 12F);
             
-            DataGridView dgv2 = createDataGridView2();
-            idx = dgv2.Rows.Add();
-            dgv2.Rows[idx].Cells[0].Value = "Seznam Otázek";
-            dgv2.Rows[idx].Cells[0].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-            dgv2.Height = heightOfDataGridView(dgv2);
+            DataGridView listHeaderGrid = createTextGridView();
+            idx = listHeaderGrid.Rows.Add();
+            listHeaderGrid.Rows[idx].Cells[0].Value = "Seznam Otázek";
+            listHeaderGrid.Rows[idx].Cells[0].Style.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            listHeaderGrid.Height = heightOfDataGridView(listHeaderGrid);
             // Question numbers start at 1 while list indices start at 0, hence the minus one for
             // the highlighted item.
             ListView lv = putDownQuestionNumbersWithoutWB(testQuestion.Number - 1);
             sc.Panel1.Controls.Add(lv);
-            sc.Panel1.Controls.Add(dgv2);
+            sc.Panel1.Controls.Add(listHeaderGrid);
             lv.Dock = DockStyle.Fill;
             // The list's Fill dock sizes it to the panel; the explicit height gives it a value
             // before the first layout pass.
@@ -429,36 +429,36 @@ namespace Zenritro.ZENLELIX.Mono {
             dgv.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
             dgv.Height = heightOfDataGridView(dgv);
 
-            DataGridView dgv3 = createDataGridView(15, 75);
+            DataGridView answerGrid = createDataGridView(15, 75);
             foreach (TestAnswer ta in testQuestion.TestAnswers)
             {
                 bool correctValue = Convert.ToBoolean(ta.Answer.CorrectValue);
                 bool answeredValue = Convert.ToBoolean(ta.AnsweredValue);
-                idx = dgv3.Rows.Add();
+                idx = answerGrid.Rows.Add();
                 // Answer number 1 maps to 'A' (65 is 'A'), 2 to 'B', and so on; the answer numbers
                 // are taken as starting at 1.
-                dgv3.Rows[idx].Cells[0].Value = Convert.ToChar(ta.Number + 65 - 1).ToString();
-                dgv3.Rows[idx].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                dgv3.Rows[idx].Cells[1].Value = StringTools.RemoveHTMLElements(ta.Answer.Text);
+                answerGrid.Rows[idx].Cells[0].Value = Convert.ToChar(ta.Number + 65 - 1).ToString();
+                answerGrid.Rows[idx].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                answerGrid.Rows[idx].Cells[1].Value = StringTools.RemoveHTMLElements(ta.Answer.Text);
                 // The letter cell shows what the candidate picked: green if picked and right, red
                 // if picked and wrong, white if not picked. The text cell separately shows green
                 // whenever the answer is a right one.
-                dgv3.Rows[idx].Cells[0].Style.BackColor = bgColorWithoutWB(correctValue, answeredValue);
-                dgv3.Rows[idx].Cells[1].Style.BackColor = correctValue ? correctColorColor : Color.White;
+                answerGrid.Rows[idx].Cells[0].Style.BackColor = bgColorWithoutWB(correctValue, answeredValue);
+                answerGrid.Rows[idx].Cells[1].Style.BackColor = correctValue ? correctColorColor : Color.White;
                 // Selection colours copy the back colours so that clicking a row does not hide the
                 // right/wrong marking.
-                dgv3.Rows[idx].Cells[0].Style.SelectionBackColor = dgv3.Rows[idx].Cells[0].Style.BackColor;
-                dgv3.Rows[idx].Cells[1].Style.SelectionBackColor = dgv3.Rows[idx].Cells[1].Style.BackColor;
+                answerGrid.Rows[idx].Cells[0].Style.SelectionBackColor = answerGrid.Rows[idx].Cells[0].Style.BackColor;
+                answerGrid.Rows[idx].Cells[1].Style.SelectionBackColor = answerGrid.Rows[idx].Cells[1].Style.BackColor;
             }
-            dgv3.Height = heightOfDataGridView(dgv3);
-            sc.Panel2.Controls.Add(dgv3);
+            answerGrid.Height = heightOfDataGridView(answerGrid);
+            sc.Panel2.Controls.Add(answerGrid);
             sc.Panel2.Controls.Add(dgv);
             // The split container sits docked Top at a fixed height, so its height has to equal
             // both grids stacked in Panel2; otherwise content is clipped or leaves a gap.
-            sc.Height = dgv3.Height + dgv.Height;
+            sc.Height = answerGrid.Height + dgv.Height;
             // The grids get their final widths only when the block is laid out in the report (and
             // again when the scroll bar comes), so the rows are fitted to their texts once more.
-            sc.SizeChanged += (sender, e) => sc.Height = heightOfDataGridView(dgv3) + heightOfDataGridView(dgv);
+            sc.SizeChanged += (sender, e) => sc.Height = heightOfDataGridView(answerGrid) + heightOfDataGridView(dgv);
         }
 
         private void putDownQuestionListTableWithoutWB() {
@@ -586,15 +586,15 @@ namespace Zenritro.ZENLELIX.Mono {
             int questionCount = m_test.TestQuestions.Count;
             // Rows are capped at 13; with fewer questions there is one row per question and a
             // single column.
-            int width1 = questionCount > numColumnQuestions ? numColumnQuestions : questionCount;
+            int rowCount = questionCount > numColumnQuestions ? numColumnQuestions : questionCount;
             // Number of columns in the question-number grid, filled column by column with up to 13
             // rows each. With 30 questions: 3 columns of 13 rows, and cells 30 to 38 are blank.
             // With exactly 26 questions: 2 full columns.
-            int width2 = (questionCount + numColumnQuestions - 1) / numColumnQuestions;
-            for (int i = 0; i < width1; i++)
+            int columnCount = (questionCount + numColumnQuestions - 1) / numColumnQuestions;
+            for (int i = 0; i < rowCount; i++)
             {
                 sb.Append("<tr>\n");
-                for (int j = 0; j < width2; j++)
+                for (int j = 0; j < columnCount; j++)
                 {
                     // Indices run down each column first: row 2 of column 1 is question 1 * 13 + 2
                     // = 15 (zero-based).
@@ -602,16 +602,16 @@ namespace Zenritro.ZENLELIX.Mono {
                     if (questionId < questionCount)
                     {
                         TestQuestion tq = m_test.TestQuestions[questionId];
-                        // Each question cell takes 70 / width2 percent and is followed by a spacer
-                        // of 30 / width2 percent; with 3 columns that is 23% + 10%, and integer
-                        // division leaves the row a little under 100%.
+                        // Each question cell takes 70 / columnCount percent and is followed by a
+                        // spacer of 30 / columnCount percent; with 3 columns that is 23% + 10%, and
+                        // integer division leaves the row a little under 100%.
                         sb.AppendFormat("<td style=\"width:{0}%;text-align:center;background-color:{1}\" class=\"{2}\">{3}</td>\n<td style=\"width:{4}%;background-color:ButtonFace\"></td>\n",
-                        70 / width2, getCorrectColor(tq, questionId == actualQuestion), (questionId == actualQuestion) ? "selectedBox" : "boxedtable", string.Format("<span name=\"question{0}\">{1}.</span>",questionId,tq.Number), 30 / width2);
+                        70 / columnCount, getCorrectColor(tq, questionId == actualQuestion), (questionId == actualQuestion) ? "selectedBox" : "boxedtable", string.Format("<span name=\"question{0}\">{1}.</span>",questionId,tq.Number), 30 / columnCount);
                     }
                     else
                     {
                         sb.AppendFormat("<td style=\"width:{0}%;text-align:center;background-color:ButtonFace\" class=\"boxedtable\">&nbsp;</td>\n<td style=\"width:{1}%;background-color:ButtonFace\"></td>\n",
-                            70 / width2, 30 / width2);
+                            70 / columnCount, 30 / columnCount);
                     }
                 }
                 sb.Append("</tr>\n");
@@ -702,7 +702,7 @@ namespace Zenritro.ZENLELIX.Mono {
         }
 
         private void ctrlBrowser_SizeChanged(object sender, EventArgs e) {
-            foreach (ListView lv in listlist)
+            foreach (ListView lv in listViews)
             {
                 lv.Dock = DockStyle.Fill;
                 lv.Update();
