@@ -42,11 +42,9 @@ namespace Zenritro.ZENLELIX.Mono {
         #region constructors
         public FormReport(Test test) {
             m_test = test;
-            string resourcePath = Properties.Resources.StudentReportTemplate;            
-            _htmlOutput = resourcePath;
             // The HTML report is built in the constructor from the template resource, before any
             // controls exist; it relies only on the test data.
-            _htmlOutput = buildHTML(_htmlOutput);
+            _htmlOutput = buildHTML(Properties.Resources.StudentReportTemplate);
             InitializeComponent();
         }
         #endregion constructors

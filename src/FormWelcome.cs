@@ -123,7 +123,7 @@ namespace Zenritro.ZENLELIX.Mono
                         // The wait cursor and the disabled buttons last only for the service
                         // calls. Disposing them restores both before the form closes, or before
                         // it stays open after a failed open, for the pupil to try again.
-                        using (WaitCursor cursor = new WaitCursor(this, cmdOK, cmdCancel))
+                        using (new WaitCursor(this, cmdOK, cmdCancel))
                             if (!OpenTestSet(testSet))
                                 return;
                         this.DialogResult = DialogResult.OK;
